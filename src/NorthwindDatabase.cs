@@ -14,7 +14,7 @@ namespace WindowsApplication2
 		/// </summary>
 		static NorthwindDatabase()
 		{
-			NorthwindDatabase.Connection = new SqlConnection("Persist Security Info=False;Integrated Security=SSPI;database=Northwind;server=dbserver.example");
+			NorthwindDatabase.Connection = new SqlConnection(System.Environment.GetEnvironmentVariable("NORTHWIND_CONNECTION") ?? "Persist Security Info=False;Integrated Security=SSPI;database=Northwind;server=dbserver.example");
 		}
 	}
 }
