@@ -21,7 +21,7 @@ namespace WindowsApplication2
 			Application.Run(new Form1());
 		}
 		
-		public Form1() : base()
+		public Form1()
 		{
 			// Load is wired before InitializeComponent, but it only fires when the form is first
 			// shown, after the grid exists.
@@ -34,7 +34,7 @@ namespace WindowsApplication2
 		{
 			if (disposing) 
 			{
-				if ((object) this.components != null) 
+				if (this.components != null) 
 				{
 					this.components.Dispose();
 				}
