@@ -6,9 +6,6 @@ namespace WindowsApplication2
 		
 		
 		public static SqlConnection Connection;
-		public NorthwindDatabase()
-		{
-		}
 		/// <summary>
 		/// Every caller shares this one connection object, created on first use of the class.
 		/// </summary>
